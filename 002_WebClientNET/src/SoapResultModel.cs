@@ -1,0 +1,8 @@
+namespace WebClientNET
+{
+    internal class SoapResultModel
+    {
+        [System.Xml.Serialization.XmlElement(ElementName = @"TestName")]
+        public string TestName { get; set; }
+    }
+}
