@@ -4,6 +4,7 @@ using System.Net.Cache;
 using System.Net.Security;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
+using Cybeto.SybeNo.Server;
 
 namespace WebClientNET
 {

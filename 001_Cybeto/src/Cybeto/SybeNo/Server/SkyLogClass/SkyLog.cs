@@ -10,6 +10,25 @@ namespace Cybeto.SybeNo.Server.SkyLogClass
 		public __FUNCTION_()
 		{
 		}
+
+		/// <summary>
+		/// SkyLogのメソッドを呼び出したメソッドの名前
+		/// </summary>
+		public static string _
+		{
+			get
+			{
+				foreach (StackFrame frame in new StackTrace().GetFrames())
+				{
+					Type type = frame.GetMethod().DeclaringType;
+					if (type != typeof(__FUNCTION_) && type != typeof(SkyLog))
+					{
+						return frame.GetMethod().Name;
+					}
+				}
+				return "";
+			}
+		}
 	}
 
 	/// <summary>
