@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Threading;
 using Cybeto.SybeNo.Server.SkyLogClass;
 using OWSSKYPDF;
 using Xunit;
@@ -7,6 +9,40 @@ namespace BackEnd.Tests
 {
     public class OWSSKYPDFTests
     {
+        /// <summary>Opens the url and answers what the viewer stand-in beside this assembly was started with.</summary>
+        private static string OpenInViewer(string url)
+        {
+            string record = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SPViewer.txt");
+            File.Delete(record);
+            new SybeNoLauncher().MossOWSSKYPDFDocOpen(url);
+            for (int i = 0; i < 100 && !File.Exists(record); i++)
+            {
+                Thread.Sleep(100);
+            }
+            Thread.Sleep(100);
+            return File.ReadAllText(record).TrimEnd();
+        }
+
+        [Fact]
+        public void DocOpenStartsTheViewerWithTheUrlAndLogs()
+        {
+            TestEnvironment.Registry("\"loglevel\"=\"2\"");
+            LogWatch watch = new LogWatch("OWSSKYPDF");
+
+            Assert.Equal("http://dav/a b.pdf", OpenInViewer("http://dav/a \"b\".pdf"));
+            string text = watch.NewText();
+            Assert.Contains("OWSSKYPDF::MossOWSSKYPDFDocOpen\t\tINFO\t  [ENTER]", text);
+            Assert.Contains("SPViewer.exe", text);
+            Assert.Contains("OWSSKYPDF::MossOWSSKYPDFDocOpen\t\tINFO\t  [LEAVE]", text);
+        }
+
+        [Fact]
+        public void DocOpenKeepsATrailingBackslash()
+        {
+            TestEnvironment.Registry();
+            Assert.Equal("C:\\docs\\", OpenInViewer("C:\\docs\\"));
+        }
+
         [Fact]
         public void LauncherIsSafeForScripting()
         {

@@ -1,0 +1,78 @@
+// Stand-in for the WebDAV/HTTP server that the page's script talks to through these libraries, for the example:
+// serves one folder on 127.0.0.1 and a port. GET returns a file (404 when absent); PUT and POST store what they
+// receive at that path. Started with a user and password, it answers 401 with a Basic challenge to requests that
+// lack them.
+using System;
+using System.IO;
+using System.Net;
+using System.Text;
+
+namespace StandInServer
+{
+    internal static class Program
+    {
+        private static string s_Folder;
+        private static string s_Authorization;
+
+        private static int Main(string[] args)
+        {
+            if (args.Length != 2 && args.Length != 4)
+            {
+                Console.WriteLine("usage: StandInServer.exe PORT FOLDER [USER PASS]");
+                return 1;
+            }
+            s_Folder = Path.GetFullPath(args[1]);
+            if (args.Length == 4)
+            {
+                s_Authorization = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(args[2] + ":" + args[3]));
+            }
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + args[0] + "/");
+            listener.Start();
+            Console.WriteLine("serving " + s_Folder + " at http://127.0.0.1:" + args[0] + "/");
+            while (true)
+            {
+                HttpListenerContext context = listener.GetContext();
+                try
+                {
+                    Answer(context.Request, context.Response);
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                    context.Response.StatusCode = 500;
+                }
+                Console.WriteLine(context.Request.HttpMethod + " " + context.Request.Url + " -> " + context.Response.StatusCode);
+                context.Response.Close();
+            }
+        }
+
+        private static void Answer(HttpListenerRequest request, HttpListenerResponse response)
+        {
+            if (s_Authorization != null && request.Headers["Authorization"] != s_Authorization)
+            {
+                response.AddHeader("WWW-Authenticate", "Basic realm=\"stand-in\"");
+                response.StatusCode = 401;
+                return;
+            }
+            string path = Path.Combine(s_Folder, Uri.UnescapeDataString(request.Url.AbsolutePath).TrimStart('/'));
+            if (request.HttpMethod == "GET")
+            {
+                if (!File.Exists(path))
+                {
+                    response.StatusCode = 404;
+                    return;
+                }
+                byte[] data = File.ReadAllBytes(path);
+                response.OutputStream.Write(data, 0, data.Length);
+                return;
+            }
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            using (FileStream file = File.Create(path))
+            {
+                request.InputStream.CopyTo(file);
+            }
+            response.StatusCode = 201;
+        }
+    }
+}
