@@ -15,12 +15,14 @@ namespace Example
     {
         private const string Usage = @"usage: Example.exe COMMAND ARGS [--auth MODE USER PASS DOMAIN]
   open URL | verify XMLFILE
-  get URL [LOCALFILE] | put URL LOCALFILE | putbuff URL TEXT | post URL LOCALFILE";
+  get URL [LOCALFILE] | put URL LOCALFILE | putbuff URL TEXT | post URL LOCALFILE
+  download URL [PROXYHOST PROXYPORT | auto] [--proxyauth SCHEME USER PASS DOMAIN]";
 
         private static int Main(string[] arguments)
         {
             List<string> args = new List<string>(arguments);
             string[] auth = TakeOption(args, "--auth", 4);
+            string[] proxyAuth = TakeOption(args, "--proxyauth", 4);
             switch (args.Count > 1 ? args[0] : "")
             {
                 case "open":
@@ -40,6 +42,8 @@ namespace Example
                 case "putbuff":
                 case "post":
                     return WebClient(args, auth);
+                case "download":
+                    return Download(args, proxyAuth);
             }
             Console.WriteLine(Usage);
             return 2;
@@ -83,6 +87,30 @@ namespace Example
                 Console.WriteLine(client.GetBuffLength + " bytes");
                 Console.WriteLine(Encoding.UTF8.GetString(client.GetBuff()));
             }
+            return code;
+        }
+
+        private static int Download(List<string> args, string[] proxyAuth)
+        {
+            SkyHTTPDownloadNet download = new SkyHTTPDownloadNet();
+            download.Initialize("");
+            if (args.Count == 3 && args[2] == "auto")
+            {
+                download.SetProxyAutoDetect(1);
+            }
+            else if (args.Count == 4)
+            {
+                download.SetProxyServer(args[2], int.Parse(args[3]));
+            }
+            if (proxyAuth != null)
+            {
+                download.SetProxyAuthScheme(int.Parse(proxyAuth[0]));
+                download.SetAccount(proxyAuth[1], proxyAuth[2], proxyAuth[3]);
+            }
+            int code = download.GetResource(args[1]);
+            Console.WriteLine("download: " + code + "  GetLastError: " + download.GetLastError());
+            Console.WriteLine("GetProxyServer: " + download.GetProxyServer(args[1]));
+            Console.WriteLine((code == 0 ? download.GetBuffLength : 0) + " bytes");
             return code;
         }
     }

@@ -26,7 +26,7 @@ namespace WebClientNET
         /// <summary>
         /// プロキシ認証情報連携の種類
         /// </summary>
-        enum ProxyAuthScheme
+        internal enum ProxyAuthScheme
         {
             ///<summary>
             /// Basic認証
@@ -136,26 +136,7 @@ namespace WebClientNET
             }
             catch (WebException we)
             {
-                if (we.Status == WebExceptionStatus.ProtocolError)
-                {
-                    HttpWebResponse webResponse = (HttpWebResponse)we.Response;
-                    Log.WriteTraceLog(webResponse.ResponseUri.ToString());
-                    Log.WriteErrorLog("HTTP Error:(" + Convert.ToInt32(webResponse.StatusCode).ToString() + ") " 
-                        + webResponse.StatusDescription, we);
-                    if ((400 <= (int)webResponse.StatusCode) && ((int)webResponse.StatusCode <= 417))
-                    {  // 4xx
-                        m_ErrorCode = 151;
-                    }
-                    else
-                    {
-                        m_ErrorCode = 152;
-                    }
-                }
-                else
-                {
-                    Log.WriteErrorLog("[Error]", we);
-                    m_ErrorCode = 150;
-                }
+                m_ErrorCode = CommunicationUtility.GetErrorCode(we);
                 m_ErrorMessage = we.Message;
                 return m_ErrorCode;
             }
@@ -196,27 +177,7 @@ namespace WebClientNET
             }
             catch (WebException we)
             {
-                if (we.Status == WebExceptionStatus.ProtocolError)
-                {
-                    HttpWebResponse webResponse = (HttpWebResponse)we.Response;
-                    Log.WriteTraceLog(webResponse.ResponseUri.ToString());
-                    Log.WriteErrorLog("HTTP Error:(" + Convert.ToInt32(webResponse.StatusCode).ToString() + ") "
-                        + webResponse.StatusDescription, we);
-
-                    if ((400 <= (int)webResponse.StatusCode) && ((int)webResponse.StatusCode <= 417))
-                    {  // 4xx
-                        m_ErrorCode = 151;
-                    }
-                    else
-                    {
-                        m_ErrorCode = 152;
-                    }
-                }
-                else
-                {
-                    Log.WriteErrorLog("[Error]", we);
-                    m_ErrorCode = 150;
-                }
+                m_ErrorCode = CommunicationUtility.GetErrorCode(we);
                 m_ErrorMessage = we.Message;
                 return m_ErrorCode;
             }

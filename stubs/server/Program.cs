@@ -1,7 +1,8 @@
 // Stand-in for the WebDAV/HTTP server that the page's script talks to through these libraries, for the example:
-// serves one folder on 127.0.0.1 and a port. GET returns a file (404 when absent); PUT and POST store what they
-// receive at that path. Started with a user and password, it answers 401 with a Basic challenge to requests that
-// lack them.
+// serves one folder at a port, called at 127.0.0.1. It takes any host name, so it is also the proxy for a made-up
+// host (GET http://example.test/doc.txt through it returns doc.txt). GET returns a file (404 when absent); PUT and
+// POST store what they receive at that path. Started with a user and password, it answers 401 with a Basic
+// challenge to requests that lack them.
 using System;
 using System.IO;
 using System.Net;
@@ -27,7 +28,7 @@ namespace StandInServer
                 s_Authorization = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(args[2] + ":" + args[3]));
             }
             HttpListener listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:" + args[0] + "/");
+            listener.Prefixes.Add("http://+:" + args[0] + "/");
             listener.Start();
             Console.WriteLine("serving " + s_Folder + " at http://127.0.0.1:" + args[0] + "/");
             while (true)
