@@ -16,7 +16,8 @@ namespace Example
         private const string Usage = @"usage: Example.exe COMMAND ARGS [--auth MODE USER PASS DOMAIN]
   open URL | verify XMLFILE
   get URL [LOCALFILE] | put URL LOCALFILE | putbuff URL TEXT | post URL LOCALFILE
-  download URL [PROXYHOST PROXYPORT | auto] [--proxyauth SCHEME USER PASS DOMAIN]";
+  download URL [PROXYHOST PROXYPORT | auto] [--proxyauth SCHEME USER PASS DOMAIN]
+  rest URL XPATH ATTR";
 
         private static int Main(string[] arguments)
         {
@@ -44,6 +45,14 @@ namespace Example
                     return WebClient(args, auth);
                 case "download":
                     return Download(args, proxyAuth);
+                case "rest":
+                    SkyRestClientNet rest = new SkyRestClientNet();
+                    rest.Initialize("");
+                    int code = rest.Get(args[1]);
+                    Console.WriteLine("Get: " + code);
+                    Console.WriteLine("SetXPath: " + rest.SetXPath(args[2]));
+                    Console.WriteLine("Attr: " + rest.Attr(args[3]));
+                    return code;
             }
             Console.WriteLine(Usage);
             return 2;

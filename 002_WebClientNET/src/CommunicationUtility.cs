@@ -9,6 +9,19 @@ namespace WebClientNET
     internal static class CommunicationUtility
     {
         /// <summary>
+        /// 初期化（ログのレジストリキー指定、TLS設定）
+        /// </summary>
+        /// <param name="regKey"></param>
+        public static void Initialize(string regKey)
+        {
+            if (regKey != null && regKey.Length > 0)
+            {
+                Log.Initialize(regKey);
+            }
+            SetSecurityProtocol();
+        }
+
+        /// <summary>
         /// TLS1.1/1.2 を有効にする（既に有効なプロトコルはそのまま）
         /// </summary>
         public static void SetSecurityProtocol()

@@ -26,11 +26,7 @@ namespace WebClientNET
         /// <param name="regKey"></param>
         public void Initialize(string regKey)
         {
-            if (regKey != null && regKey.Length > 0)
-            {
-                Log.Initialize(regKey);
-            }
-            CommunicationUtility.SetSecurityProtocol();
+            CommunicationUtility.Initialize(regKey);
         }
         /// <summary>
         /// Proxy経由でファイル取得
