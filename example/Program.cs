@@ -17,7 +17,8 @@ namespace Example
   open URL | verify XMLFILE
   get URL [LOCALFILE] | put URL LOCALFILE | putbuff URL TEXT | post URL LOCALFILE
   download URL [PROXYHOST PROXYPORT | auto] [--proxyauth SCHEME USER PASS DOMAIN]
-  rest URL XPATH ATTR";
+  rest URL XPATH ATTR
+  soap URL METHODURI METHOD ACTIONURI XPATH [NAME=VALUE ...]  (XPATH may use the prefix m for METHODURI)";
 
         private static int Main(string[] arguments)
         {
@@ -45,6 +46,8 @@ namespace Example
                     return WebClient(args, auth);
                 case "download":
                     return Download(args, proxyAuth);
+                case "soap":
+                    return SoapCall(args);
                 case "rest":
                     SkyRestClientNet rest = new SkyRestClientNet();
                     rest.Initialize("");
@@ -120,6 +123,29 @@ namespace Example
             Console.WriteLine("download: " + code + "  GetLastError: " + download.GetLastError());
             Console.WriteLine("GetProxyServer: " + download.GetProxyServer(args[1]));
             Console.WriteLine((code == 0 ? download.GetBuffLength : 0) + " bytes");
+            return code;
+        }
+
+        private static int SoapCall(List<string> args)
+        {
+            SkySoapClientNet soap = new SkySoapClientNet();
+            soap.Initialize("");
+            soap.SetURL(args[1]);
+            soap.SetMethodURI(args[2]);
+            soap.SetMethod(args[3]);
+            soap.SetActionURI(args[4]);
+            soap.AddNamespace("m", args[2]);
+            foreach (string param in args.GetRange(6, args.Count - 6))
+            {
+                int separator = param.IndexOf('=');
+                soap.AddParam(param.Substring(0, separator), param.Substring(separator + 1));
+            }
+            int code = soap.SendRequest();
+            Console.WriteLine("SendRequest: " + code + "  GetLastError: " + soap.GetLastError());
+            Console.WriteLine("GetFaultString: " + soap.GetFaultString());
+            Console.WriteLine("SetXPath: " + soap.SetXPath(args[5]));
+            Console.WriteLine("GetXText: " + soap.GetXText());
+            Console.WriteLine("GetXChildCount: " + soap.GetXChildCount());
             return code;
         }
     }

@@ -2,16 +2,20 @@
 // serves one folder at a port, called at 127.0.0.1. It takes any host name, so it is also the proxy for a made-up
 // host (GET http://example.test/doc.txt through it returns doc.txt). GET returns a file (404 when absent); PUT and
 // POST store what they receive at that path. Started with a user and password, it answers 401 with a Basic
-// challenge to requests that lack them.
+// challenge to requests that lack them. A POST with a SOAPAction header is a SOAP call instead: a SOAP envelope
+// gets back an envelope whose body holds <MethodResponse> in the method's namespace with each parameter element
+// echoed; a body that is no SOAP envelope with a method element gets a soap:Fault whose faultstring says why.
 using System;
 using System.IO;
 using System.Net;
 using System.Text;
+using System.Xml;
 
 namespace StandInServer
 {
     internal static class Program
     {
+        private const string Soap = "http://schemas.xmlsoap.org/soap/envelope/";
         private static string s_Folder;
         private static string s_Authorization;
 
@@ -68,12 +72,59 @@ namespace StandInServer
                 response.OutputStream.Write(data, 0, data.Length);
                 return;
             }
+            if (request.HttpMethod == "POST" && request.Headers["SOAPAction"] != null)
+            {
+                AnswerSoap(request, response);
+                return;
+            }
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             using (FileStream file = File.Create(path))
             {
                 request.InputStream.CopyTo(file);
             }
             response.StatusCode = 201;
+        }
+
+        private static void AnswerSoap(HttpListenerRequest request, HttpListenerResponse response)
+        {
+            XmlDocument call = new XmlDocument();
+            call.XmlResolver = null;
+            XmlElement method = null;
+            string fault = "no SOAP envelope with a method element";
+            try
+            {
+                call.Load(request.InputStream);
+                XmlElement envelope = call.DocumentElement;
+                if (envelope.LocalName == "Envelope" && envelope.NamespaceURI == Soap)
+                {
+                    method = envelope.SelectSingleNode("*[local-name()='Body']/*") as XmlElement;
+                }
+            }
+            catch (XmlException ex)
+            {
+                fault = "the body is not XML: " + ex.Message;
+            }
+            XmlWriter writer = XmlWriter.Create(response.OutputStream, new XmlWriterSettings { Encoding = new UTF8Encoding(false) });
+            writer.WriteStartElement("soap", "Envelope", Soap);
+            writer.WriteStartElement("soap", "Body", Soap);
+            if (method == null)
+            {
+                response.StatusCode = 500;
+                writer.WriteStartElement("soap", "Fault", Soap);
+                writer.WriteElementString("faultcode", "soap:Client");
+                writer.WriteElementString("faultstring", fault);
+            }
+            else
+            {
+                writer.WriteStartElement("", method.LocalName + "Response", method.NamespaceURI);
+                foreach (XmlElement parameter in method.SelectNodes("*"))
+                {
+                    writer.WriteElementString("", parameter.LocalName, method.NamespaceURI, parameter.InnerText);
+                }
+            }
+            response.ContentType = "text/xml; charset=utf-8";
+            writer.WriteEndDocument();
+            writer.Flush();
         }
     }
 }
