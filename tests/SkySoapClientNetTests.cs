@@ -137,7 +137,7 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void InterruptEndsARequestHeldOpen()
+        public async Task InterruptEndsARequestHeldOpen()
         {
             ManualResetEvent release = new ManualResetEvent(false);
             using (TestServer server = new TestServer((request, response) => release.WaitOne(10000)))
@@ -149,8 +149,8 @@ namespace BackEnd.Tests
                     Thread.Sleep(50);
                 }
                 client.Interrupt();
-                Assert.True(sending.Wait(5000));
-                Assert.NotEqual(0, sending.Result);
+                Assert.Same(sending, await Task.WhenAny(sending, Task.Delay(5000)));
+                Assert.NotEqual(0, await sending);
                 release.Set();
             }
         }

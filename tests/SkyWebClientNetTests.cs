@@ -86,6 +86,25 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void LogFollowsTheLevel()
+        {
+            using (TestServer server = new TestServer((request, response) => TestServer.Reply(response, 404, "")))
+            {
+                SkyWebClientNet client = NewClient();
+                TestEnvironment.Registry("\"loglevel\"=\"0\"");
+                LogWatch watch = new LogWatch("WebClientNET");
+                client.GetResource(server.Url("/missing"));
+                Assert.Contains("\tERROR\tHTTP Error:(404)", watch.NewText());
+                Assert.DoesNotContain("\tINFO\t", watch.NewText());
+
+                TestEnvironment.Registry("\"loglevel\"=\"2\"");
+                watch = new LogWatch("WebClientNET");
+                client.GetResource(server.Url("/missing"));
+                Assert.Contains("\tINFO\t[Enter]", watch.NewText());
+            }
+        }
+
+        [Fact]
         public void WebdavProxyFlagChoosesTheSystemProxy()
         {
             using (TestServer proxy = new TestServer((request, response) => TestServer.Reply(response, 200, "proxied"), true))
