@@ -136,6 +136,8 @@ namespace BackEnd.Tests
                 SkyWebClientNet client = NewClient();
                 Assert.Equal(100, client.PutResource(server.Url("/up.pdf")));
                 Assert.Equal("Upload File not specified.", client.GetLastError());
+                Assert.Equal(0, client.PostToResource(server.Url("/post"), null, 0));
+                Assert.Empty(server.Requests);
 
                 string local = Path.GetTempFileName();
                 File.WriteAllText(local, "local file");

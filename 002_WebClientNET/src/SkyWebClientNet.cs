@@ -232,7 +232,7 @@ namespace WebClientNET
 
             try
             {
-                if (m_LocalFile != null)
+                if (!string.IsNullOrEmpty(m_LocalFile))
                 {
                     m_web.UploadFile(new Uri(url), "POST", m_LocalFile);
                 }
