@@ -36,18 +36,7 @@ namespace BackEnd.Tests
         [Fact]
         public void BasicProxyCredentialsAnswerTheChallenge()
         {
-            using (TestServer proxy = new TestServer((request, response) =>
-            {
-                if (request.Headers["Proxy-Authorization"] == null)
-                {
-                    response.AddHeader("Proxy-Authenticate", "Basic realm=\"proxy\"");
-                    TestServer.Reply(response, 407, "");
-                }
-                else
-                {
-                    TestServer.Reply(response, 200, "document");
-                }
-            }, true))
+            using (TestServer proxy = new TestServer(TestServer.Challenge("Proxy-Authorization", "Proxy-Authenticate", 407, "document"), true))
             {
                 SkyHTTPDownloadNet download = NewDownload(proxy);
                 download.SetProxyAuthScheme(0);
@@ -56,7 +45,7 @@ namespace BackEnd.Tests
 
                 download.SetAccount("user", "pass", "");
                 Assert.Equal(0, download.GetResource("http://example.test/a.pdf"));
-                Assert.Equal("Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes("user:pass")), proxy.Requests[proxy.Requests.Count - 1].Headers["Proxy-Authorization"]);
+                Assert.Equal(TestServer.BasicUserPass, proxy.Requests[proxy.Requests.Count - 1].Headers["Proxy-Authorization"]);
             }
         }
 

@@ -36,25 +36,14 @@ namespace BackEnd.Tests
         [Fact]
         public void BasicCredentialsAnswerTheChallenge()
         {
-            using (TestServer server = new TestServer((request, response) =>
-            {
-                if (request.Headers["Authorization"] == null)
-                {
-                    response.AddHeader("WWW-Authenticate", "Basic realm=\"dav\"");
-                    TestServer.Reply(response, 401, "");
-                }
-                else
-                {
-                    TestServer.Reply(response, 200, "secret");
-                }
-            }))
+            using (TestServer server = new TestServer(TestServer.Challenge("Authorization", "WWW-Authenticate", 401, "secret")))
             {
                 SkyWebClientNet client = NewClient();
                 client.SetAuthMode(0);
                 client.SetAccount("user", "pass", "");
 
                 Assert.Equal(0, client.GetResource(server.Url("/a.pdf")));
-                Assert.Equal("Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes("user:pass")), server.Requests[server.Requests.Count - 1].Headers["Authorization"]);
+                Assert.Equal(TestServer.BasicUserPass, server.Requests[server.Requests.Count - 1].Headers["Authorization"]);
             }
         }
 

@@ -55,6 +55,23 @@ namespace BackEnd.Tests
             response.OutputStream.Write(body, 0, body.Length);
         }
 
+        /// <summary>The Authorization value that user "user" with password "pass" sends for Basic.</summary>
+        public static readonly string BasicUserPass = "Basic " + Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes("user:pass"));
+
+        /// <summary>An answer that challenges for Basic (header Authenticate, status) until the request carries the authorization header, then sends the body.</summary>
+        public static Action<Received, HttpListenerResponse> Challenge(string authorization, string authenticate, int status, string body)
+        {
+            return (request, response) =>
+            {
+                bool authorized = request.Headers[authorization] != null;
+                if (!authorized)
+                {
+                    response.AddHeader(authenticate, "Basic realm=\"test\"");
+                }
+                Reply(response, authorized ? 200 : status, authorized ? body : "");
+            };
+        }
+
         private void Serve()
         {
             while (m_Listener.IsListening)
