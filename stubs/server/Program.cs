@@ -2,7 +2,8 @@
 // serves one folder at a port, called at 127.0.0.1. It takes any host name, so it is also the proxy for a made-up
 // host (GET http://example.test/doc.txt through it returns doc.txt). GET returns a file (404 when absent); PUT and
 // POST store what they receive at that path. Started with a user and password, it answers 401 with a Basic
-// challenge to requests that lack them. A POST with a SOAPAction header is a SOAP call instead: a SOAP envelope
+// challenge to requests that lack them; a request sent to it as a proxy (the whole URL on its request line) is
+// checked against Proxy-Authorization instead and answered 407 with a Basic Proxy-Authenticate challenge. A POST with a SOAPAction header is a SOAP call instead: a SOAP envelope
 // gets back an envelope whose body holds <MethodResponse> in the method's namespace with each parameter element
 // echoed; a body that is no SOAP envelope with a method element gets a soap:Fault whose faultstring says why.
 using System;
@@ -54,10 +55,11 @@ namespace StandInServer
 
         private static void Answer(HttpListenerRequest request, HttpListenerResponse response)
         {
-            if (s_Authorization != null && request.Headers["Authorization"] != s_Authorization)
+            bool proxied = request.RawUrl.StartsWith("http://", StringComparison.OrdinalIgnoreCase);
+            if (s_Authorization != null && request.Headers[proxied ? "Proxy-Authorization" : "Authorization"] != s_Authorization)
             {
-                response.AddHeader("WWW-Authenticate", "Basic realm=\"stand-in\"");
-                response.StatusCode = 401;
+                response.AddHeader(proxied ? "Proxy-Authenticate" : "WWW-Authenticate", "Basic realm=\"stand-in\"");
+                response.StatusCode = proxied ? 407 : 401;
                 return;
             }
             string path = Path.Combine(s_Folder, Uri.UnescapeDataString(request.Url.AbsolutePath).TrimStart('/'));
