@@ -3,9 +3,10 @@
 // host (GET http://example.test/doc.txt through it returns doc.txt). GET returns a file (404 when absent); PUT and
 // POST store what they receive at that path. Started with a user and password, it answers 401 with a Basic
 // challenge to requests that lack them; a request sent to it as a proxy (the whole URL on its request line) is
-// checked against Proxy-Authorization instead and answered 407 with a Basic Proxy-Authenticate challenge. A POST with a SOAPAction header is a SOAP call instead: a SOAP envelope
-// gets back an envelope whose body holds <MethodResponse> in the method's namespace with each parameter element
-// echoed; a body that is no SOAP envelope with a method element gets a soap:Fault whose faultstring says why.
+// checked against Proxy-Authorization instead and answered 407 with a Basic Proxy-Authenticate challenge. A POST
+// with a SOAPAction header is a SOAP call instead: a SOAP envelope gets back an envelope whose body holds
+// <MethodResponse> in the method's namespace with each parameter element echoed; a body that is no SOAP envelope
+// with a method element gets a soap:Fault whose faultstring says why.
 using System;
 using System.IO;
 using System.Net;
