@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Security;
 using System.Text;
 using WebClientNET;
 using Xunit;
@@ -30,6 +32,10 @@ namespace BackEnd.Tests
                 client.SetLocalFile(local);
                 Assert.Equal(0, client.GetResource(server.Url("/a.pdf")));
                 Assert.Equal("document", File.ReadAllText(local));
+
+                // GetResource installs the certificate check for the whole process: a certificate with errors is refused
+                Assert.False(ServicePointManager.ServerCertificateValidationCallback(null, null, null, SslPolicyErrors.RemoteCertificateChainErrors));
+                Assert.True(ServicePointManager.ServerCertificateValidationCallback(null, null, null, SslPolicyErrors.None));
             }
         }
 

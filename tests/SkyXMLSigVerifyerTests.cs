@@ -11,7 +11,7 @@ namespace BackEnd.Tests
     public class SkyXMLSigVerifyerTests
     {
         /// <summary>A document signed (enveloped, with its certificate) by the test's signer, which this user trusts.</summary>
-        private static string SignedDocument()
+        private static string SignedDocument(string xml)
         {
             X509Certificate2 cert = new X509Certificate2(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "signer.pfx"), "test");
             X509Store store = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
@@ -19,8 +19,8 @@ namespace BackEnd.Tests
             store.Add(new X509Certificate2(cert.RawData));
             store.Close();
 
-            XmlDocument doc = new XmlDocument();
-            doc.LoadXml("<order><item>book</item><price>10</price></order>");
+            XmlDocument doc = new XmlDocument { PreserveWhitespace = true };
+            doc.LoadXml(xml);
             SignedXml signed = new SignedXml(doc) { SigningKey = cert.PrivateKey };
             Reference reference = new Reference("");
             reference.AddTransform(new XmlDsigEnvelopedSignatureTransform());
@@ -35,7 +35,7 @@ namespace BackEnd.Tests
         [Fact]
         public void SignedDocumentVerifiesAndAChangedOneDoesNot()
         {
-            string xml = SignedDocument();
+            string xml = SignedDocument("<order><item>book</item><price>10</price></order>");
             SkyXMLSigVerifyer verifyer = new SkyXMLSigVerifyer();
 
             Assert.True(verifyer.LoadXML(xml));
@@ -43,6 +43,10 @@ namespace BackEnd.Tests
 
             Assert.True(verifyer.LoadXML(xml.Replace("<price>10</price>", "<price>99</price>")));
             Assert.False(verifyer.Verify());
+
+            // whitespace between the elements is part of what was signed
+            Assert.True(verifyer.LoadXML(SignedDocument("<order>\n  <item>book</item>\n  <price>10</price>\n</order>")));
+            Assert.True(verifyer.Verify());
         }
 
         [Fact]

@@ -63,6 +63,7 @@ namespace WebClientNET
             {
                 m_ErrorCode = CommunicationUtility.GetErrorCode(we);
                 m_ErrorMessage = we.Message;
+                we.Response?.Close();
                 return m_ErrorCode;
             }
             Log.WriteTraceLog("[Leave]");

@@ -28,7 +28,10 @@ namespace WebClientNET
             }
             catch (WebException we)
             {
-                return CommunicationUtility.GetErrorCode(we);
+                using (we.Response)
+                {
+                    return CommunicationUtility.GetErrorCode(we);
+                }
             }
             catch (XmlException ex)
             {

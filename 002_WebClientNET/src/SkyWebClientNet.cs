@@ -138,6 +138,7 @@ namespace WebClientNET
             {
                 m_ErrorCode = CommunicationUtility.GetErrorCode(we);
                 m_ErrorMessage = we.Message;
+                we.Response?.Close();
                 return m_ErrorCode;
             }
             Log.WriteTraceLog("[Leave]");
@@ -179,6 +180,7 @@ namespace WebClientNET
             {
                 m_ErrorCode = CommunicationUtility.GetErrorCode(we);
                 m_ErrorMessage = we.Message;
+                we.Response?.Close();
                 return m_ErrorCode;
             }
             Log.WriteTraceLog("[Leave]");
@@ -270,7 +272,7 @@ namespace WebClientNET
         {
             get
             {
-                return m_StreamBuff.Length ;
+                return m_StreamBuff != null ? m_StreamBuff.Length : 0;
             }
         }
         /// <summary>
@@ -374,7 +376,7 @@ namespace WebClientNET
                     Log.WriteTraceLog("Basic");
                     if (m_User == "")
                     {
-                        m_ErrorCode = 151;
+                        m_ErrorCode = 100;
                         m_ErrorMessage = "ユーザが指定されていません。";
                         Log.WriteTraceLog("ユーザが指定されていない");
                         return false;
@@ -406,7 +408,7 @@ namespace WebClientNET
             }
             catch (Exception ex)
             {
-                m_ErrorCode = 150;
+                m_ErrorCode = 100;
                 m_ErrorMessage = ex.Message;
                 Log.WriteErrorLog("[Error]", ex);
                 return false;
@@ -417,7 +419,7 @@ namespace WebClientNET
         }
 
         /// <summary>
-        /// SSL証明書 自己署名対応
+        /// SSL証明書の検証（エラーのない証明書のみ受け入れる）
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="certificate"></param>
@@ -430,7 +432,7 @@ namespace WebClientNET
         {
             Log.WriteTraceLog("[Enter]");
             Log.WriteTraceLog("[Leave]");
-            return true;
+            return sslPolicyErrors == SslPolicyErrors.None;
         }
     }
 }

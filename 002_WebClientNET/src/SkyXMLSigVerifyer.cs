@@ -29,7 +29,7 @@ namespace WebClientNET
             {
                 doc = new XmlDocument();
                 doc.XmlResolver = null;
-                doc.PreserveWhitespace = false;
+                doc.PreserveWhitespace = true;
                 doc.LoadXml(xml);
 
                 nsmgr = new XmlNamespaceManager(doc.NameTable);
@@ -91,6 +91,7 @@ namespace WebClientNET
             catch (Exception ex)
             {
                 Log.WriteErrorLog("エラー", ex);
+                m_ErrorMessage = ex.Message;
                 return false;
             }
 
