@@ -82,6 +82,13 @@ namespace BackEnd.Tests
             Assert.DoesNotContain("hidden", watch.NewText());
             Assert.Contains("ERROR\tfailed", watch.NewText());
 
+            TestEnvironment.Registry("\"loglevel\"=dword:00000001");
+            watch = new LogWatch("OWSSKYPDF");
+            log.Trace("hidden");
+            log.Warning("warned");
+            Assert.DoesNotContain("hidden", watch.NewText());
+            Assert.Contains("WARNING\twarned", watch.NewText());
+
             TestEnvironment.Registry();
             watch = new LogWatch("OWSSKYPDF");
             log.Error("failed");

@@ -92,7 +92,7 @@ namespace BackEnd.Tests
                 Assert.Contains("\tERROR\tHTTP Error:(404)", watch.NewText());
                 Assert.DoesNotContain("\tINFO\t", watch.NewText());
 
-                TestEnvironment.Registry("\"loglevel\"=\"2\"");
+                TestEnvironment.Registry("\"loglevel\"=dword:00000002");
                 watch = new LogWatch("WebClientNET");
                 client.GetResource(server.Url("/missing"));
                 Assert.Contains("\tINFO\t[Enter]", watch.NewText());

@@ -52,10 +52,10 @@ namespace WebClientNET
         /// <returns></returns>
         private static int ReadLogLevel()
         {
-            string level = "-1";
+            object level = "-1";
             if (RegUtility.OpenHKLM(m_RegKey))
             {
-                level = (string)RegUtility.Read("loglevel", "-1");
+                level = RegUtility.Read("loglevel", "-1");
                 RegUtility.Close();
             }
             return Convert.ToInt32(level);

@@ -111,6 +111,11 @@ namespace Cybeto.SybeNo.Server.SkyLogClass
 			LogName = "OWSSKYPDF" + DateString.Split('/')[0]+DateString.Split('/')[1] + ".log";
 			LogFile = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + "\\CybeTo\\SybeNo Viewer\\log" + @"\"+ LogName;
 			LogFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + "\\CybeTo\\SybeNo Viewer\\log";
+			if ( !string.IsNullOrEmpty( LogPath ) )
+			{
+				LogFolder = LogPath;
+				LogFile = LogPath + @"\"+ LogName;
+			}
 			if( !Directory.Exists( LogFolder ) )
 			{
 				Directory.CreateDirectory( LogFolder );
@@ -161,12 +166,12 @@ namespace Cybeto.SybeNo.Server.SkyLogClass
 			string LoadLevel = "loglevel";
 			string LoadLogPath = "logpath";
 
-			string svalue1;
+			object svalue1;
 			string svalue2;
 
 			if ( RegUtility.OpenHKLM( LoadPath ) ) 
 			{
-				svalue1 = (string)RegUtility.Read( LoadLevel , "-1" );
+				svalue1 = RegUtility.Read( LoadLevel , "-1" );
 				svalue2 = (string)RegUtility.Read( LoadLogPath , "" );
 				RegUtility.Close();
 			} 
