@@ -166,22 +166,22 @@ namespace Cybeto.SybeNo.Server.SkyLogClass
 			string LoadLevel = "loglevel";
 			string LoadLogPath = "logpath";
 
-			object svalue1;
-			string svalue2;
+			object levelValue;
+			string pathValue;
 
 			if ( RegUtility.OpenHKLM( LoadPath ) ) 
 			{
-				svalue1 = RegUtility.Read( LoadLevel , "-1" );
-				svalue2 = (string)RegUtility.Read( LoadLogPath , "" );
+				levelValue = RegUtility.Read( LoadLevel , "-1" );
+				pathValue = (string)RegUtility.Read( LoadLogPath , "" );
 				RegUtility.Close();
 			} 
 			else 
 			{
-                svalue1 = "-1";
-                svalue2 = "";
+                levelValue = "-1";
+                pathValue = "";
 			}
-			LogLevel = Convert.ToInt32( svalue1 );
-			LogPath = svalue2;
+			LogLevel = Convert.ToInt32( levelValue );
+			LogPath = pathValue;
 		}
 	}
 }
