@@ -365,12 +365,12 @@ namespace WebClientNET
             try
             {
                 CredentialCache credCache = new CredentialCache();
-                if (m_AuthScheme == 3)
+                if (m_AuthScheme == (int)ProxyAuthScheme.NONE)
                 {
                     // 認証なし
                     Log.WriteTraceLog("認証なし");
                 }
-                else if (m_AuthScheme == 0)
+                else if (m_AuthScheme == (int)ProxyAuthScheme.BASIC)
                 {
                     // Basic認証
                     Log.WriteTraceLog("Basic");
